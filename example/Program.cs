@@ -22,7 +22,8 @@ namespace Example
             {
                 Console.WriteLine("人物 " + person.Name);
             }
-            foreach (Item item in module.GetItems())
+            Item[] items = module.GetItems();
+            foreach (Item item in items)
             {
                 Console.WriteLine("アイテム " + item.Name + " " + item.Price + "円 " + item.BaseDescription);
             }
@@ -41,7 +42,7 @@ namespace Example
             {
                 string[] words = line.Split(' ', 2);
                 SimpleMenuItem action = menu.FirstOrDefault(m => m.Name == line);
-                EightCommonItem item = module.GetItems().OfType<EightCommonItem>()
+                EightCommonItem item = items.OfType<EightCommonItem>()
                     .FirstOrDefault(i => words.Length > 1 && i.Name == words[1] && State.GetItemCount(i) > 0);
                 if (action != null)
                 {
